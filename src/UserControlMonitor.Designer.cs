@@ -23,7 +23,7 @@ namespace DrareTix
             this.button_AlarmClear = new System.Windows.Forms.Button();
             this.tableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             this.checkBox_SensorDirect = new System.Windows.Forms.CheckBox();
-            this.uC_Thermography = new DrareTix.UC_ThermographyVend();
+            this.uC_Thermography = new DrareTix.UC_Thermography();
             this.comboBox_Mode = new System.Windows.Forms.ComboBox();
             this.tableLayoutPanel.SuspendLayout();
             this.SuspendLayout();
@@ -184,7 +184,7 @@ namespace DrareTix
         private System.Windows.Forms.TextBox textBoxCh2;
         private System.Windows.Forms.TextBox textBoxCh1;
         private System.Windows.Forms.TextBox textBoxCh3;
-        private UC_ThermographyVend uC_Thermography;
+        private UC_Thermography uC_Thermography;
         private System.Windows.Forms.TextBox textBox_Alarm;
         private System.Windows.Forms.Button button_AlarmClear;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel;

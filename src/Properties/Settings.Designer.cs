@@ -276,9 +276,9 @@ namespace DrareTix.Properties {
         }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        public global::DrareTix.Vend.RotateList RotateList {
+        public global::DrareTix.RotateList RotateList {
             get {
-                return ((global::DrareTix.Vend.RotateList)(this["RotateList"]));
+                return ((global::DrareTix.RotateList)(this["RotateList"]));
             }
             set {
                 this["RotateList"] = value;
@@ -286,9 +286,9 @@ namespace DrareTix.Properties {
         }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        public global::DrareTix.Vend.SensorNameList SensorNameList {
+        public global::DrareTix.SensorNameList SensorNameList {
             get {
-                return ((global::DrareTix.Vend.SensorNameList)(this["SensorNameList"]));
+                return ((global::DrareTix.SensorNameList)(this["SensorNameList"]));
             }
             set {
                 this["SensorNameList"] = value;

@@ -105,6 +105,7 @@ namespace DrareTix.User
 				// 受信イベント
 				m_sensorScan.evMonitor += OnMonitor;
 				m_sensorScan.evStart += OnStart;
+				m_sensorScan.evUpdateStatus += UpdateControlState;
 
 				// ポート取得
 				foreach (string s in System.IO.Ports.SerialPort.GetPortNames()) { comboBox_Ports.Items.Add(s); }
@@ -210,6 +211,7 @@ namespace DrareTix.User
 		/// </summary>
 		private void UpdateControlState()
 		{
+			if (InvokeRequired) { Invoke(new MethodInvoker(UpdateControlState)); return; }
 			// Device setup and log retrieval need an open port and no scan running, while port,
 			// communication and scan settings are changeable only while closed.
 			bool opened = (m_port != null) && m_port.IsOpened();

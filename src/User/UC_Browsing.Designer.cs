@@ -36,7 +36,7 @@ namespace DrareTix.User
             this.label8 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.textBox_Alarm = new System.Windows.Forms.TextBox();
-            this.uC_Thermography = new DrareTix.User.UC_Thermography();
+            this.uC_Thermography = new DrareTix.UC_Thermography();
             this.tableLayoutPanel_CursolTemp = new System.Windows.Forms.TableLayoutPanel();
             this.textBox_CursolTemp = new System.Windows.Forms.TextBox();
             this.label_CursolPosition = new System.Windows.Forms.Label();
@@ -231,7 +231,7 @@ namespace DrareTix.User
             this.uC_Thermography.Cursor = System.Windows.Forms.Cursors.Cross;
             this.uC_Thermography.Dock = System.Windows.Forms.DockStyle.Fill;
             this.uC_Thermography.Location = new System.Drawing.Point(3, 3);
-            this.uC_Thermography.Magnitude = DrareTix.User.UC_Thermography.MAGNITUDE.m_1;
+            this.uC_Thermography.Magnitude = DrareTix.UC_Thermography.MAGNITUDE.m_1;
             this.uC_Thermography.Name = "uC_Thermography";
             this.tableLayoutPanel_Thermography.SetRowSpan(this.uC_Thermography, 13);
             this.uC_Thermography.Size = new System.Drawing.Size(383, 388);

@@ -71,7 +71,7 @@ namespace DrareTix.Vend
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.textBox_Console = new System.Windows.Forms.TextBox();
             this.button_Clear = new System.Windows.Forms.Button();
-            this.userControlMonitor = new DrareTix.Vend.UserControlMonitor();
+            this.userControlMonitor = new DrareTix.UserControlMonitor();
             this.tabControl.SuspendLayout();
             this.tabPageModbus.SuspendLayout();
             this.tabPage_Array.SuspendLayout();
