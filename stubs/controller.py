@@ -2,7 +2,7 @@
 """Usage: python3 stubs/controller.py CONFIG LINKPATH
 
 Opens a pseudo-terminal, links its slave device at LINKPATH and serves the registers of
-/work/shared/register-map.md for each controller in CONFIG (see stubs/controller.json)
+the project's register map (register-map.md) for each controller in CONFIG (see stubs/controller.json)
 until it is killed. Frames are computed from each sensor's ambient temperature and hot spot.
 """
 import json
@@ -74,7 +74,7 @@ class Controller:
         return self.holding[offset]
 
     # ---- frames and alarms ----
-    def compute_frame(self, ch, now):
+    def compute_frame(self, ch):
         s = self.sensors[ch - 1] if ch <= len(self.sensors) else FLAT_SENSOR
         amb = s["ambient"]
         cells = []
@@ -83,19 +83,16 @@ class Controller:
             for x in range(32):
                 t = amb
                 if hot:
-                    # The hot spot drifts by up to 0.3 C over 20 s so frames change.
-                    peak = hot["temp"] + 0.3 * math.sin(2 * math.pi * (now / 20.0 + ch / 7.0))
                     d2 = (x - hot["x"]) ** 2 + (y - hot["y"]) ** 2
-                    t = amb + (peak - amb) * math.exp(-d2 / (2 * SPREAD * SPREAD))
+                    t = amb + (hot["temp"] - amb) * math.exp(-d2 / (2 * SPREAD * SPREAD))
                 cells.append(int(round(t * 10)))
         return cells
 
     def update(self):
         """Recomputes every sensor's frame and evaluates its alarm; called on each request."""
-        now = time.time()
         thr, mode = self.reg(202), self.reg(203)
         for ch in range(1, self.reg(200) + 1):
-            self.frames[ch] = self.compute_frame(ch, now)
+            self.frames[ch] = self.compute_frame(ch)
             over = max(self.frames[ch]) >= thr
             on = False if mode == 0 else over if mode == 1 else (self.alarm[ch] or over)
             if on and not self.alarm[ch]:

@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DrareTix.Tests
+{
+    /// <summary>
+    /// The alarm threshold and the alarm log, joined as FormUser joins them: port, controller,
+    /// sender, SendCommand_modbus, then FormDeviceSetup (with its UC_AlarmThresh) and FormLogViewer.
+    /// </summary>
+    [Collection("windows")]
+    public class AlarmLogJobTest
+    {
+        /// <summary>Opens the port on the stand-in, then runs the windows with one controller at address.</summary>
+        private static void WithController(int address, Action<List<ControllerVariable>, SendCommand_modbus, MessageBoxes> body)
+        {
+            using (var standIn = new StandIn())
+            using (var port = new DeviceSerialPort())
+            {
+                port.Open(standIn.Port, 115200);
+                var controller = new CommController(port, new List<byte> { 1 });
+                var send = new SendCommand_modbus { CommandSender = new CommandSender { CommController = controller } };
+                var controllers = new List<ControllerVariable> { new ControllerVariable { Channel = 1, Address = address } };
+                try
+                {
+                    Ui.Run(() => { using (var boxes = new MessageBoxes()) { body(controllers, send, boxes); } });
+                }
+                finally
+                {
+                    controller.Terminate();
+                    port.Close();
+                }
+            }
+        }
+
+        private static int Holding(SendCommand_modbus send, int offset)
+        {
+            Assert.True(send.GetHoldingRegisters(1, offset, 1, out int[] v));
+            return v[0];
+        }
+
+        /// <summary>Sensor 1's monitor block header, register +n.</summary>
+        private static int Header(SendCommand_modbus send, int n)
+        {
+            Assert.True(send.GetInputRegisters(1, n, 1, out int[] v));
+            return v[0];
+        }
+
+        [Fact]
+        public void LoweredThresholdRaisesAnAlarmThatIsLogged()
+        {
+            WithController(1, (controllers, send, boxes) =>
+            {
+                using (var setup = new FormDeviceSetup { ControllerList = controllers, SendCommand = send })
+                {
+                    setup.Show();
+                    var thresh = Ui.Get<UC_AlarmThresh>(setup, "uC_AlarmThresh");
+                    var text = Ui.Get<TextBox>(thresh, "textBox_Thresh");
+                    Assert.Equal(0, Header(send, 3));
+
+                    text.Text = "30";
+                    Ui.Click(Ui.Get<Button>(thresh, "button_Set"));
+                    Assert.Equal(300, Holding(send, 202));
+                    Assert.Equal("30", text.Text);
+                    Assert.NotEqual(0, Header(send, 3));
+
+                    // The controller block's 設定 sends 9999 in the threshold slot, which keeps it.
+                    Ui.Click(Ui.Get<Button>(setup, "button_GetParam"));
+                    Ui.Click(Ui.Get<Button>(setup, "button_SetParam"));
+                    Assert.Equal(300, Holding(send, 202));
+                    Assert.Equal("2", Ui.Get<ComboBox>(setup, "comboBox_NofSensor").Text);
+
+                    using (var log = new FormLogViewer { ControllerList = controllers, SendCommand = send })
+                    {
+                        log.Show();
+                        Ui.Click(Ui.Get<Button>(log, "button_Get"));
+                        var entry = Ui.Get<ListView>(log, "listView_Log").Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "1");
+                        Assert.InRange(double.Parse(entry.SubItems[2].Text), Header(send, 1) / 10.0 - 1, Header(send, 1) / 10.0 + 1);
+                    }
+                    Assert.Empty(boxes.Texts);
+                }
+            });
+        }
+
+        [Fact]
+        public void SilentControllerShowsCommError()
+        {
+            WithController(9, (controllers, send, boxes) =>
+            {
+                using (var setup = new FormDeviceSetup { ControllerList = controllers, SendCommand = send })
+                using (var log = new FormLogViewer { ControllerList = controllers, SendCommand = send })
+                {
+                    setup.Show();
+                    var thresh = Ui.Get<UC_AlarmThresh>(setup, "uC_AlarmThresh");
+                    Ui.Get<TextBox>(thresh, "textBox_Thresh").Text = "30";
+                    Ui.Click(Ui.Get<Button>(thresh, "button_Set"));
+                    log.Show();
+                    Ui.Click(Ui.Get<Button>(log, "button_Get"));
+
+                    Assert.Equal(new[] { "通信エラー", "通信エラー" }, boxes.Texts);
+                    Assert.Empty(Ui.Get<ListView>(log, "listView_Log").Items);
+                }
+            });
+        }
+    }
+}
