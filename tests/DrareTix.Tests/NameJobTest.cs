@@ -37,6 +37,10 @@ namespace DrareTix.Tests
 
                     Ui.Click(Ui.Get<Button>(Ui.Get<UC_Browsing>(form, "uC_Browsing"), "button_StartStop"));
                     Assert.False(scan.Scanning);
+                    // Stopping the scan frees device setup, the log and the name editor.
+                    Assert.True(Ui.Get<Button>(form, "button_DeviceSetup").Enabled);
+                    Assert.True(Ui.Get<Button>(form, "button_LogViewer").Enabled);
+                    Assert.True(Ui.Get<Button>(textView, "button_EditName").Enabled);
 
                     foreach (string button in new[] { "button_Cancel", "button_OK" })
                     {
