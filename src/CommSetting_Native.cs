@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.IO;
@@ -81,7 +82,7 @@ namespace DrareTix
                         sb.Append(',');
                     }
                     // G8 keeps enough digits to round-trip a float, e.g. 1.2345678.
-                    sb.Append(v.ToString("G8"));
+                    sb.Append(v.ToString("G8", CultureInfo.InvariantCulture));
                 }
                 cmd.@params = sb.ToString();
             }
@@ -110,7 +111,7 @@ namespace DrareTix
                     {
                         sb.Append(',');
                     }
-                    sb.Append(v.ToString("G8"));
+                    sb.Append(v.ToString("G8", CultureInfo.InvariantCulture));
                 }
                 cmd.@params = sb.ToString();
             }
@@ -144,7 +145,7 @@ namespace DrareTix
                     }
                     if (v != null)
                     {
-                        sb.Append(((float)v).ToString("G8"));
+                        sb.Append(((float)v).ToString("G8", CultureInfo.InvariantCulture));
                     }
                 }
                 cmd.@params = sb.ToString();
@@ -176,7 +177,7 @@ namespace DrareTix
                     }
                     if (v != null)
                     {
-                        sb.Append(((float)v).ToString("G8"));
+                        sb.Append(((float)v).ToString("G8", CultureInfo.InvariantCulture));
                     }
                 }
                 cmd.@params = sb.ToString();
@@ -387,7 +388,7 @@ namespace DrareTix
                 {
                     sb.Append(',');
                 }
-                sb.Append(v.ToString());
+                sb.Append(v.ToString(CultureInfo.InvariantCulture));
             }
             cmd.@params = sb.ToString();
             Send(cmd);
@@ -413,7 +414,7 @@ namespace DrareTix
                 {
                     sb.Append(',');
                 }
-                sb.Append(v.ToString());
+                sb.Append(v.ToString(CultureInfo.InvariantCulture));
             }
             cmd.@params = sb.ToString();
             Send(cmd);

@@ -293,7 +293,7 @@ namespace DrareTix
                 ouData[2] = (int)(float.Parse(textBox_Gain.Text) * 1000.0 + 0.5);
                 // Offset is in tenths and may be negative, so rounding goes away from zero on each
                 // side: 2.35 gives 24 and -2.35 gives -24, where a plain +0.5 would give -23.
-                double t = float.Parse(textBox_Offset.Text) * 10.0;
+                double t = double.Parse(textBox_Offset.Text) * 10.0;
                 if (t > 0)
                 {
                     ouData[3] = (int)(t + 0.5);

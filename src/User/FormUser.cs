@@ -139,6 +139,9 @@ namespace DrareTix.User
 		{
 			// 終了処理
 			if (m_commController != null) { m_commController.Terminate(); }
+			// The CSV file and the port are closed with the window.
+			lock (m_csvFile) { m_csvFile.FileClose(); }
+			m_port.Close();
 			uC_Browsing.SaveSettings();
 
 			// Size and splitter positions are stored only in the normal window state, so a
@@ -445,8 +448,8 @@ namespace DrareTix.User
 						// marshalled to the form's thread.
 						Invoke(new DG_FileChange(file_change));
 					}
-					// ファイル保存
-					m_csvFile.FileSave(m_currentDateTime, m_currentData, checkBox_SaveAll.Checked);
+					// ファイル保存 (under the lock that closing takes, so a row is never written to a closed file)
+					lock (m_csvFile) { m_csvFile.FileSave(m_currentDateTime, m_currentData, checkBox_SaveAll.Checked); }
 				}
 			}
 			catch (Exception ex) { ShowMessage(ex.Message); }
@@ -456,12 +459,13 @@ namespace DrareTix.User
 		{
 			try
 			{
-				// ファイル作成
-				textBox_Name.Text = m_csvFile.FileOpen(m_csvFolder, m_currentData.Controller.FastMode, checkBox_SaveAll.Checked);
+				// ファイル作成 (a file of its own, so a continuous save keeps its file)
+				var oneShotFile = new CsvFile();
+				textBox_Name.Text = oneShotFile.FileOpen(m_csvFolder, m_currentData.Controller.FastMode, checkBox_SaveAll.Checked);
 				// 保存
-				m_csvFile.FileSave(m_currentDateTime, m_currentData, checkBox_SaveAll.Checked);
+				oneShotFile.FileSave(m_currentDateTime, m_currentData, checkBox_SaveAll.Checked);
 				// ファイルclose
-				m_csvFile.FileClose();
+				oneShotFile.FileClose();
 			}
 			catch (Exception ex) { ShowMessage(ex.Message); }
 		}
@@ -473,15 +477,16 @@ namespace DrareTix.User
 				if (!m_fileSave)
 				{
 					// ファイル作成
-					m_fileSave = true;
 					m_startDateTime = m_currentDateTime;
 					// ファイル名作成
 					textBox_Name.Text = m_csvFile.FileOpen(m_csvFolder, m_currentData.Controller.FastMode, checkBox_SaveAll.Checked);
+					// Saving is on only once the file is open; a failed open leaves it off.
+					m_fileSave = true;
 				}
 				else
 				{
 					// 保存中止
-					m_csvFile.FileClose();
+					lock (m_csvFile) { m_csvFile.FileClose(); }
 					m_fileSave = false;
 				}
 				// 画面更新

@@ -260,9 +260,9 @@ namespace DrareTix.User
         {
            this.ViewMaxTemp(sensor.MaxTemp);
             this.ViewAlarm(sensor.AlarmGlobal);
-            // The temperature array is kept for the cursor readout, but the readout itself is
-            // refreshed only when a pixel is selected, not on every frame.
+            // The temperature array is kept for the cursor readout, which follows each frame.
             m_current_temp = sensor.Temperature;
+            this.ViewCursolTemp();
             this.uC_Thermography.Draw(sensor);
             this.textBox_ContCh.Text = sensor.Controller.Channel.ToString();
             this.textBox_SensCh.Text = sensor.Channel.ToString();

@@ -103,6 +103,7 @@ namespace DrareTix.Vend
 				if (this.comboBoxPorts.SelectedIndex < 0 && 0 < this.comboBoxPorts.Items.Count)
 				{
 					this.comboBoxPorts.SelectedIndex = 0;
+					this.m_portConfig.PortName = this.comboBoxPorts.Text;
 				}
 
 				this.tabControl.SelectedIndex = Properties.Settings.Default.TabIndex;
@@ -127,6 +128,7 @@ namespace DrareTix.Vend
 			{
 				this.m_commController.Terminate();
 			}
+			this.m_port.Close();
 
 			Properties.Settings.Default.TabIndex = this.tabControl.SelectedIndex;
 			Properties.Settings.Default.Save();

@@ -84,6 +84,34 @@ namespace DrareTix.Tests
             });
         }
 
+        /// <summary>
+        /// 設定 on a sensor writes its parameters and reads them back; an offset on a half tenth
+        /// rounds away from zero on each side.
+        /// </summary>
+        [Fact]
+        public void SensorWriteRoundsTheOffsetAwayFromZero()
+        {
+            WithController(1, (controllers, send, boxes) =>
+            {
+                var sensors = new List<SensorVariable> { new SensorVariable { Controller = controllers[0], Channel = 2 } };
+                using (var setup = new FormDeviceSetup { ControllerList = controllers, SensorList = sensors, SendCommand = send })
+                {
+                    setup.Show();
+                    var offset = Ui.Get<TextBox>(setup, "textBox_Offset");
+                    foreach (var typed in new[] { "2.35", "-2.35" })
+                    {
+                        Ui.Get<TextBox>(setup, "textBox_Epsilon").Text = "0.9";
+                        Ui.Get<TextBox>(setup, "textBox_Gain").Text = "1.25";
+                        offset.Text = typed;
+                        Ui.Click(Ui.Get<Button>(setup, "button_SetSensor"));
+                        Assert.Equal(typed.Replace("35", "4"), offset.Text);
+                        Assert.Equal("1.25", Ui.Get<TextBox>(setup, "textBox_Gain").Text);
+                    }
+                    Assert.Empty(boxes.Texts);
+                }
+            });
+        }
+
         [Fact]
         public void SilentControllerShowsCommError()
         {

@@ -108,6 +108,21 @@ namespace DrareTix.Tests
             throw new MissingFieldException(owner.GetType().Name, name);
         }
 
+        /// <summary>
+        /// The vendor window opens the saved port at its start only when the port list holds it, so
+        /// the user types the port and connects, starts the polling on the Modbus page (開始, as a
+        /// failed poll stops it) and clears the console.
+        /// </summary>
+        public static void ConnectVendor(Vend.FormVend form, string port)
+        {
+            var connect = Get<CheckBox>(form, "checkBoxConnect");
+            if (connect.Checked) { Click(connect); }
+            Get<ComboBox>(form, "comboBoxPorts").Text = port;
+            Click(connect);
+            Click(Get<Button>(Get<Vend.UserControlModbus>(form, "userControlModbus"), "button_Start"));
+            Click(Get<Button>(form, "button_Clear"));
+        }
+
         /// <summary>A click as the user makes it, also on check boxes whose AutoCheck is off.</summary>
         public static void Click(Control control)
         {

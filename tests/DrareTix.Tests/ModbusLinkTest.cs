@@ -138,8 +138,22 @@ namespace DrareTix.Tests
             }
         }
 
-        [Fact]
-        public void NativeCommandsAreTextWithCommaSeparatedParameters()
+        /// <summary>Under a culture whose decimal separator is a comma too, numbers keep their point.</summary>
+        [Theory]
+        [InlineData("en-US")]
+        [InlineData("de-DE")]
+        public void NativeCommandsAreTextWithCommaSeparatedParameters(string culture)
+        {
+            var before = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(culture);
+            try
+            {
+                SendNativeCommands();
+            }
+            finally { Thread.CurrentThread.CurrentCulture = before; }
+        }
+
+        private static void SendNativeCommands()
         {
             using (var peer = new PtyPeer())
             using (var port = new SerialPort(peer.Path, 115200))

@@ -28,6 +28,7 @@ namespace DrareTix.Tests
                 Properties.Settings.Default.PortName = standIn.Port;
                 Ui.Window(() => new FormVend(), form =>
                 {
+                    Ui.ConnectVendor(form, standIn.Port);
                     var monitor = Ui.Get<UserControlMonitor>(form, "userControlMonitor");
                     var modbus = Ui.Get<UserControlModbus>(form, "userControlModbus");
                     var console = Ui.Get<TextBox>(form, "textBox_Console");

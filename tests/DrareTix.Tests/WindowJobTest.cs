@@ -35,6 +35,7 @@ namespace DrareTix.Tests
                 Properties.Settings.Default.PortName = standIn.Port;
                 Ui.Window(() => new FormVend(), form =>
                 {
+                    Ui.ConnectVendor(form, standIn.Port);
                     var monitor = Ui.Get<UserControlMonitor>(form, "userControlMonitor");
                     Assert.True(Ui.Until(() => monitor.ValueText(0) != ""));
                     Assert.True(Ui.Get<CheckBox>(form, "checkBoxConnect").Checked);
