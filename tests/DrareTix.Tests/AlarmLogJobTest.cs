@@ -98,10 +98,11 @@ namespace DrareTix.Tests
                 {
                     setup.Show();
                     var offset = Ui.Get<TextBox>(setup, "textBox_Offset");
+                    // The read-back after each write refills emissivity and gain.
+                    Ui.Get<TextBox>(setup, "textBox_Epsilon").Text = "0.9";
+                    Ui.Get<TextBox>(setup, "textBox_Gain").Text = "1.25";
                     foreach (var typed in new[] { "2.35", "-2.35" })
                     {
-                        Ui.Get<TextBox>(setup, "textBox_Epsilon").Text = "0.9";
-                        Ui.Get<TextBox>(setup, "textBox_Gain").Text = "1.25";
                         offset.Text = typed;
                         Ui.Click(Ui.Get<Button>(setup, "button_SetSensor"));
                         Assert.Equal(typed.Replace("35", "4"), offset.Text);
