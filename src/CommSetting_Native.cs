@@ -398,7 +398,7 @@ namespace DrareTix
         /// オフセットリターン値送信
         /// </summary>
         /// <param name="values"></param>
-        public void RpryVendOffset(float[] values)
+        public void ReplyVendOffset(float[] values)
         {
             var cmd = new MsgCommand();
             cmd.cmd = "$vend_offset";

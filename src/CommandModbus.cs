@@ -123,10 +123,10 @@ namespace DrareTix
 		public static byte[] MakeWriteMultipleRegisters(int address, int offset, int length, byte[] data)
 		{
 			// Convert.ToByte throws OverflowException when data holds more than 255 bytes.
-			byte CharCount = Convert.ToByte(data.Length);
+			byte byteCount = Convert.ToByte(data.Length);
 			// Sized for 7 header bytes, the data and a 2-byte CRC. Example: 2 registers, 4 data
 			// bytes, gives a 13-byte buffer.
-			byte[] query = new byte[9 + CharCount];
+			byte[] query = new byte[9 + byteCount];
 			query[0] = (byte)address;
 			query[1] = (byte)FUNCTION_CODE.WRITE_MULTIPLE_REGISTERS;
 

@@ -155,14 +155,14 @@ namespace DrareTix
             {
                 // Register 2 of the block is never read back by get_param; 9999 is always sent in
                 // that slot so the write still covers all five registers from 200.
-                int[] ouData = new int[5];
-                ouData[0] = Int32.Parse(comboBox_NofSensor.Text);
-                ouData[1] = comboBox_Mode.SelectedIndex;
-                ouData[2] = 9999;
-                ouData[3] = comboBox_AlarmClear.SelectedIndex;
-                ouData[4] = comboBox_Backlight.SelectedIndex;
+                int[] outputData = new int[5];
+                outputData[0] = Int32.Parse(comboBox_NofSensor.Text);
+                outputData[1] = comboBox_Mode.SelectedIndex;
+                outputData[2] = 9999;
+                outputData[3] = comboBox_AlarmClear.SelectedIndex;
+                outputData[4] = comboBox_Backlight.SelectedIndex;
 
-                if (!m_sendCommand.SetHoldingRegisters(contAddress, 200, 5, ouData, false))
+                if (!m_sendCommand.SetHoldingRegisters(contAddress, 200, 5, outputData, false))
                 {
                     throw new Exception("通信エラー");
                 }
@@ -178,10 +178,10 @@ namespace DrareTix
 
         void startReadback(int ch)
         {
-            int[] ouData = new int[1];
-            ouData[0] = ch;
+            int[] outputData = new int[1];
+            outputData[0] = ch;
 
-            if (!m_sendCommand.SetHoldingRegisters(sensAddress, 5010, 1, ouData, false))
+            if (!m_sendCommand.SetHoldingRegisters(sensAddress, 5010, 1, outputData, false))
             {
                 throw new Exception("通信エラー");
             }
@@ -285,25 +285,25 @@ namespace DrareTix
                 // 5001, where a negative value counts as failure.
                 waitWriteReady();
 
-                int[] ouData = new int[4];
-                ouData[0] = sensChannel;
+                int[] outputData = new int[4];
+                outputData[0] = sensChannel;
                 // Scaled to thousandths with +0.5 to round rather than truncate, e.g. 0.95 becomes
                 // 950 and reads back as 0.95 after get_sensor divides by 1000.
-                ouData[1] = (int)(float.Parse(textBox_Epsilon.Text) * 1000.0 + 0.5);
-                ouData[2] = (int)(float.Parse(textBox_Gain.Text) * 1000.0 + 0.5);
+                outputData[1] = (int)(float.Parse(textBox_Epsilon.Text) * 1000.0 + 0.5);
+                outputData[2] = (int)(float.Parse(textBox_Gain.Text) * 1000.0 + 0.5);
                 // Offset is in tenths and may be negative, so rounding goes away from zero on each
                 // side: 2.35 gives 24 and -2.35 gives -24, where a plain +0.5 would give -23.
                 double t = double.Parse(textBox_Offset.Text) * 10.0;
                 if (t > 0)
                 {
-                    ouData[3] = (int)(t + 0.5);
+                    outputData[3] = (int)(t + 0.5);
                 }
                 else
                 {
-                    ouData[3] = (int)(t - 0.5);
+                    outputData[3] = (int)(t - 0.5);
                 }
 
-                if (!m_sendCommand.SetHoldingRegisters(sensAddress, 5000, 4, ouData, false))
+                if (!m_sendCommand.SetHoldingRegisters(sensAddress, 5000, 4, outputData, false))
                 {
                     throw new Exception("通信エラー");
                 }
@@ -325,8 +325,8 @@ namespace DrareTix
         {
             try
             {
-                int[] ouData = { 1 };
-                if (!m_sendCommand.SetHoldingRegisters(contAddress, 5900, 1, ouData, false))
+                int[] outputData = { 1 };
+                if (!m_sendCommand.SetHoldingRegisters(contAddress, 5900, 1, outputData, false))
                 {
                     throw new Exception("通信エラー");
                 }
@@ -346,9 +346,9 @@ namespace DrareTix
                 waitWriteReady();
                 // The channel goes in the high byte and 1 in the low byte, e.g. channel 3 gives
                 // 0x0301.
-                int[] ouData = { (sensChannel << 8) | 1 };
+                int[] outputData = { (sensChannel << 8) | 1 };
 
-                if (!m_sendCommand.SetHoldingRegisters(sensAddress, 5901, 1, ouData, false))
+                if (!m_sendCommand.SetHoldingRegisters(sensAddress, 5901, 1, outputData, false))
                 {
                     throw new Exception("通信エラー");
                 }

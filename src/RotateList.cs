@@ -22,7 +22,7 @@ namespace DrareTix
         /// <param name="contCh">コントローラ番号</param>
         /// <param name="sensCh">センサー番号</param>
         /// <returns></returns>
-        private ROTATE serach( int contCh, int sensCh )
+        private ROTATE search( int contCh, int sensCh )
         {
             foreach(var r in this)
             {
@@ -42,7 +42,7 @@ namespace DrareTix
         /// <returns></returns>
         public ROTATE Get(int contCh, int sensCh)
         {
-            ROTATE r = serach(contCh, sensCh);
+            ROTATE r = search(contCh, sensCh);
             if(r == null)
             {
                 var set = new RotateSetting();

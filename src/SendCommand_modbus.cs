@@ -24,7 +24,7 @@ namespace DrareTix
 		private int m_nodeAddress = 1;
 
     /// <summary>ノードアドレスの設定</summary>
-    public int NodeAddressr
+    public int NodeAddress
     {
       set
       {

@@ -78,18 +78,18 @@ namespace DrareTix
             try
             {
                 // Tenths, rounded away from zero as FormDeviceSetup rounds the sensor offset.
-                int[] ouData = new int[1];
+                int[] outputData = new int[1];
                 double t = float.Parse(textBox_Thresh.Text) * 10.0;
                 if (t > 0)
                 {
-                    ouData[0] = (int)(t + 0.5);
+                    outputData[0] = (int)(t + 0.5);
                 }
                 else
                 {
-                    ouData[0] = (int)(t - 0.5);
+                    outputData[0] = (int)(t - 0.5);
                 }
 
-                if (!SendCommand.SetHoldingRegisters(contAddress, REG_THRESH, 1, ouData, false))
+                if (!SendCommand.SetHoldingRegisters(contAddress, REG_THRESH, 1, outputData, false))
                 {
                     throw new Exception("通信エラー");
                 }

@@ -80,7 +80,7 @@ namespace DrareTix.User
             // Enum.Parse throws if the saved string is not a MAGNITUDE name. This handler has no
             // catch around it.
             this.uC_Thermography.Magnitude = (UC_Thermography.MAGNITUDE)Enum.Parse(typeof(UC_Thermography.MAGNITUDE), Properties.Settings.Default.Magnitude);
-            this.ViewMagnituide(this.uC_Thermography.Magnitude);
+            this.ViewMagnitude(this.uC_Thermography.Magnitude);
 
             this.uC_Thermography.evSelectedPixel += new UC_Thermography.dgtSelectedPixel(OnSelectedPixel);            
         }
@@ -91,7 +91,7 @@ namespace DrareTix.User
 
             // The magnitude is read back from the radio buttons rather than the view, so the saved
             // value always matches what is checked on screen.
-            this.uC_Thermography.Magnitude = this.AccseptMagnituide();
+            this.uC_Thermography.Magnitude = this.AcceptMagnitude();
             Properties.Settings.Default.Magnitude = this.uC_Thermography.Magnitude.ToString();
         }
 
@@ -137,17 +137,17 @@ namespace DrareTix.User
 
             // The first sensor is the starting candidate and the comparison is strict, so on a tie
             // the earliest sensor in the list wins.
-            SensorVariable tankmax = m_sensorScan.VariableList[0];
+            SensorVariable maxSensor = m_sensorScan.VariableList[0];
 
             foreach (SensorVariable item in m_sensorScan.VariableList)
             {
-                if (item.MaxTemp > tankmax.MaxTemp)
+                if (item.MaxTemp > maxSensor.MaxTemp)
                 {
-                    tankmax = item;
+                    maxSensor = item;
                 }
             }
 
-            return tankmax;
+            return maxSensor;
         }
 
         public void UpdateControlState(bool opened)
@@ -583,7 +583,7 @@ namespace DrareTix.User
         public delegate void dgtChangeMagnitude();
         public event dgtChangeMagnitude evChangeMagnitude;
 
-        private UC_Thermography.MAGNITUDE AccseptMagnituide()
+        private UC_Thermography.MAGNITUDE AcceptMagnitude()
         {
             if (this.radioButton_Magnitude_1.Checked)
             {
@@ -602,7 +602,7 @@ namespace DrareTix.User
             return UC_Thermography.MAGNITUDE.m_1;
         }
 
-        private void ViewMagnituide(UC_Thermography.MAGNITUDE mag)
+        private void ViewMagnitude(UC_Thermography.MAGNITUDE mag)
         {
             switch (mag)
             {
@@ -629,7 +629,7 @@ namespace DrareTix.User
                 // to evChangeMagnitude get one notification per change.
                 if (((RadioButton)sender).Checked)
                 {
-                    this.uC_Thermography.Magnitude = this.AccseptMagnituide();
+                    this.uC_Thermography.Magnitude = this.AcceptMagnitude();
 
                     if (this.evChangeMagnitude != null)
                     {
@@ -663,7 +663,7 @@ namespace DrareTix.User
             try
             {
                 this.uC_Thermography.Magnitude = magnitude;
-                this.ViewMagnituide(magnitude);
+                this.ViewMagnitude(magnitude);
             }
             catch (Exception ex)
             {

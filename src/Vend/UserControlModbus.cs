@@ -45,7 +45,7 @@ namespace DrareTix.Vend
             try
             {
                 m_monitor.UILock(FormVend.PAGE.SETUP);
-                SendCommand.NodeAddressr = (int)numericUpDown_Node.Value;
+                SendCommand.NodeAddress = (int)numericUpDown_Node.Value;
                 m_monitor.Interval = (int)numericUpDown_Interval.Value;
                 m_monitor.Start = start;
             }
