@@ -305,7 +305,6 @@ namespace DrareTix
         {
             var cmd = new MsgCommand();
             cmd.cmd = "#start";
-            var sb = new StringBuilder();
             if (count != null)
             {
                 cmd.@params = ((int)count).ToString();
@@ -331,7 +330,6 @@ namespace DrareTix
         {
             var cmd = new MsgCommand();
             cmd.cmd = "#bitrate";
-            var sb = new StringBuilder();
             if (bitrate != null)
             {
                 cmd.@params = ((int)bitrate).ToString();

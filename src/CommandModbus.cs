@@ -104,7 +104,7 @@ namespace DrareTix
 			query[5] = addr[1];
 
 			/// CRCの計算
-			byte[] crc = BitConverter.GetBytes(modbusRTU_CRC(query, (uint)6));
+			byte[] crc = BitConverter.GetBytes(modbusRTU_CRC(query, 6));
 			// The CRC goes out low byte first, so the little-endian GetBytes order is kept here
 			// without reversing.
 			query[6] = crc[0];
@@ -206,7 +206,7 @@ namespace DrareTix
       query[5] = addr[1];
 
       /// CRCの計算
-      byte[] crc = BitConverter.GetBytes(modbusRTU_CRC(query, (uint)6));
+      byte[] crc = BitConverter.GetBytes(modbusRTU_CRC(query, 6));
       query[6] = crc[0];
       query[7] = crc[1];
 
@@ -241,7 +241,7 @@ namespace DrareTix
 			query[5] = addr[0];
 
 			/// CRCの計算
-			byte[] crc = BitConverter.GetBytes(modbusRTU_CRC(query, (uint)6));
+			byte[] crc = BitConverter.GetBytes(modbusRTU_CRC(query, 6));
 			query[6] = crc[0];
 			query[7] = crc[1];
 
@@ -274,10 +274,10 @@ namespace DrareTix
 			byte value = (byte)((data == true) ? 0xff : 0x00);
 			// 0xFF00 switches the coil on and 0x0000 switches it off.
 			query[4] = value;
-			query[5] = (byte)0x00;
+			query[5] = 0x00;
 
 			/// CRCの計算
-			byte[] crc = BitConverter.GetBytes(modbusRTU_CRC(query, (uint)6));
+			byte[] crc = BitConverter.GetBytes(modbusRTU_CRC(query, 6));
 			query[6] = crc[0];
 			query[7] = crc[1];
 

@@ -208,7 +208,6 @@ namespace DrareTix
 
 		public void SendStop()
 		{
-			MsgCommand cmd = new MsgCommand();
 			m_commandSender.WriteSingleCoil(m_nodeAddress, 1, true);
 		}
 
