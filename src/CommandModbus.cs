@@ -292,7 +292,7 @@ namespace DrareTix
     {
 			// A device answers an error with the function code's high bit set, so a mismatch here
 			// marks an exception reply.
-			if (query[1] == buffer[1])
+			if (query[RESPONSE_FUNCTION_CODE_INDEX] == buffer[RESPONSE_FUNCTION_CODE_INDEX])
 			{
 				return true;
 			}
@@ -326,7 +326,7 @@ namespace DrareTix
     {
 			// Single-coil and multiple-register writes echo a fixed 8-byte reply with no
 			// byte-count field. After the first 5 bytes, 3 remain.
-			FUNCTION_CODE function = (FUNCTION_CODE)buffer[1];
+			FUNCTION_CODE function = (FUNCTION_CODE)buffer[RESPONSE_FUNCTION_CODE_INDEX];
 			if (function == FUNCTION_CODE.WRITE_SINGLE_COIL
 				|| function == FUNCTION_CODE.WRITE_MULTIPLE_REGISTERS)
 			{
@@ -335,7 +335,7 @@ namespace DrareTix
 
       // For read replies this is the byte count at index 2. The caller then reads that many more
       // bytes, and the first 2 of them were already read among the first 5.
-      return Convert.ToUInt32(buffer[2]);
+      return Convert.ToUInt32(buffer[RESPONSE_DATABYTE_LENGTH_INDEX]);
     }
 
 		/// <summary>
