@@ -79,7 +79,7 @@ namespace DrareTix
             {
                 // Tenths, rounded away from zero as FormDeviceSetup rounds the sensor offset.
                 int[] outputData = new int[1];
-                double t = float.Parse(textBox_Thresh.Text) * 10.0;
+                double t = double.Parse(textBox_Thresh.Text) * 10.0;
                 if (t > 0)
                 {
                     outputData[0] = (int)(t + 0.5);

@@ -60,16 +60,17 @@ namespace DrareTix.Tests
                     var text = Ui.Get<TextBox>(thresh, "textBox_Thresh");
                     Assert.Equal(0, Header(send, 3));
 
-                    text.Text = "30";
+                    // A half in the hundredths rounds up, as the sensor offset does.
+                    text.Text = "30.05";
                     Ui.Click(Ui.Get<Button>(thresh, "button_Set"));
-                    Assert.Equal(300, Holding(send, 202));
-                    Assert.Equal("30", text.Text);
+                    Assert.Equal(301, Holding(send, 202));
+                    Assert.Equal("30.1", text.Text);
                     Assert.NotEqual(0, Header(send, 3));
 
                     // The controller block's 設定 sends 9999 in the threshold slot, which keeps it.
                     Ui.Click(Ui.Get<Button>(setup, "button_GetParam"));
                     Ui.Click(Ui.Get<Button>(setup, "button_SetParam"));
-                    Assert.Equal(300, Holding(send, 202));
+                    Assert.Equal(301, Holding(send, 202));
                     Assert.Equal("2", Ui.Get<ComboBox>(setup, "comboBox_NofSensor").Text);
 
                     using (var log = new FormLogViewer { ControllerList = controllers, SendCommand = send })
